@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class HorseMoving : MonoBehaviour
+{
+    public bool right;
+    public bool left;
+}
